@@ -139,7 +139,7 @@ public class Operator : MonoBehaviour
         {
             return false;
         }
-        Game_object.userType[pos]=2;
+        Game_object.userType[pos]=0;
         return true;
     }
     private void quit(string input)
