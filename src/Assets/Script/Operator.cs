@@ -71,13 +71,13 @@ public class Operator : MonoBehaviour
     {
         Debug.Log("SetNextDice被调用");
         string[] strArr = input.Split(';');
-        int userTempNum = int.Parse(strArr[0]);
+        int userNumTemp = int.Parse(strArr[0]);
         int diceNumTemp = int.Parse(strArr[1]);
-        if(userTempNum == Game_object.whoAmI)
+        if(userNumTemp == Game_object.whoAmI)
         {
             return false;
         }
-        if(OnlineBuffer.userNum != userTempNum)
+        if(OnlineBuffer.userNum != userNumTemp)
         {
             return false;
         }
@@ -93,13 +93,13 @@ public class Operator : MonoBehaviour
     {
         Debug.Log("SetNextPlane被调用");
         string[] strArr = input.Split(';');
-        int userTempNum = int.Parse(strArr[0]);
+        int userNumTemp = int.Parse(strArr[0]);
         int planeNumTemp = int.Parse(strArr[1]);
-        if (userTempNum == Game_object.whoAmI)
+        if (userNumTemp == Game_object.whoAmI)
         {
             return false;
         }
-        if (OnlineBuffer.userNum != userTempNum)
+        if (OnlineBuffer.userNum != userNumTemp)
         {
             return false;
         }
